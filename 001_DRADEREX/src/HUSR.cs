@@ -2,7 +2,6 @@ using System;
 using System.Data.OleDb;
 using System.Data;
 
-using ADODB;
 
 namespace DRADEREX
 {

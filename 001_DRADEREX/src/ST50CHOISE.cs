@@ -541,7 +541,7 @@ namespace DRADEREX
 				return;
 			}
 			string sR_code = "INSERT INTO License_Request_Log (Instance_Id) VALUES ('" + GALVARA.SYS.mSEX.WLMS_UID.ToString().Replace("'", "''") + "')";
-			HSP_File HR = srv.XExecuter(GALVARA.SYS.mSEX.Application_Login, GALVARA.SYS.mSEX.Application_Pass, GALVARA.SYS.Application_Id, 
+			bmssrv.HSP_File HR = srv.XExecuter(GALVARA.SYS.mSEX.Application_Login, GALVARA.SYS.mSEX.Application_Pass, GALVARA.SYS.Application_Id, 
 				GALVARA.SYS.mSEX.Application_Instance_Name, GALVARA.SYS.mSEX.WLMS_UID, Pass, txtUCOMP.Text, sR_code, "X");
 
 			if (HR.ID > 0)

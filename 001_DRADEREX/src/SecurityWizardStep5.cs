@@ -164,10 +164,10 @@ namespace DRADEREX
         tmpCmd = tmpCmd.Replace("{@CUSTOM@}" , (GALVARA.SYS.mAPP.Application_Instance_Name+GALVARA.SYS.mSEX.WebSerialNumber).Replace("'", "''"));
 
         string  extCmd = tmpCmd;
-        HSP_File hsp;
+        bmssrv.HSP_File hsp;
         if (TestConnection())
         {
-          hsp = DRADEREX.WLMS.XExecuter(GALVARA.SYS.mSEX.Application_Login, GALVARA.SYS.mSEX.Application_Pass, GALVARA.SYS.mSEX.Application_Id, GALVARA.SYS.mAPP.Application_Instance_Name, "", "", "", extCmd, "SXCOOL");
+          hsp = WLMS.XExecuter(GALVARA.SYS.mSEX.Application_Login, GALVARA.SYS.mSEX.Application_Pass, GALVARA.SYS.mSEX.Application_Id, GALVARA.SYS.mAPP.Application_Instance_Name, "", "", "", extCmd, "SXCOOL");
           if (hsp.ID == 0)
           {
             if (hsp.Groups.Length>0)
@@ -412,7 +412,7 @@ namespace DRADEREX
 
           // Login to an existing installation is tried first; Installation_Register runs only when
           // login does not succeed.
-          CResponse mRS = DRADEREX.WLMS.Installation_Login(GALVARA.SYS.mSEX.WebUser, GALVARA.SYS.mSEX.WebPass, GALVARA.SYS.mSEX.WebDomain, Config_File, "N"); 
+          CResponse mRS = WLMS.Installation_Login(GALVARA.SYS.mSEX.WebUser, GALVARA.SYS.mSEX.WebPass, GALVARA.SYS.mSEX.WebDomain, Config_File, "N"); 
           if (mRS.Response_Code == 0)
           {
             bResult = true; ;
@@ -438,7 +438,7 @@ namespace DRADEREX
           if (!bResult)
           {
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-            mRS = DRADEREX.WLMS.Installation_Register(GALVARA.SYS.mSEX.WebUser, GALVARA.SYS.mSEX.WebPass, GALVARA.SYS.mSEX.WebDomain, Config_File, "N"); 
+            mRS = WLMS.Installation_Register(GALVARA.SYS.mSEX.WebUser, GALVARA.SYS.mSEX.WebPass, GALVARA.SYS.mSEX.WebDomain, Config_File, "N"); 
             if (mRS.Response_Code == 0)
             {
               bResult = true; ;
