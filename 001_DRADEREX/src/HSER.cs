@@ -127,8 +127,8 @@ namespace DRADEREX
             if (_TEMP_TABLE != null)
             {
 
-                cmb.DisplayMember = "Name";
-                cmb.ValueMember = "ID";
+                cmb.DisplayMember = "O_Name";
+                cmb.ValueMember = "O_Id";
                 string _Temp_Name = "";
                 int _Temp_ID = 0;
                 foreach (DataRow _D in _TEMP_TABLE.Rows)
