@@ -108,7 +108,7 @@ namespace DRADEREX
     /// <summary>
     /// The {@...@} placeholders are filled by Config_File; ST50M is fixed.
     /// </summary>
-    private string _Config_File = "M2G={@M2G@};CFG={@CFG@};LUX={@LUX@};LAX={@LAX@};APP={@APP@};UID={@UID@};ILC={@ILC@};INS={@INS@};ST50M=2;";
+    private static string _Config_File = "M2G={@M2G@};CFG={@CFG@};LUX={@LUX@};LAX={@LAX@};APP={@APP@};UID={@UID@};ILC={@ILC@};INS={@INS@};ST50M=2;";
 
 
     public SecurityWizardStep5()
@@ -369,7 +369,7 @@ namespace DRADEREX
     //=========================================================== 
     // Config_File 
     //=========================================================== 
-    private string Config_File
+    internal static string Config_File
     {
       get
       {
