@@ -106,7 +106,8 @@ public class DbTests
 
         ListView lv = new ListView();
         Assert.True(GALVARA.SER.LoadLView(lv, 12, sql));
-        Assert.Equal(12, lv.SelectedItems.Count == 1 ? (int)lv.SelectedItems[0].Tag : -1);
+        Assert.Equal(new[] { false, false, true }, new[] { lv.Items[0].Selected, lv.Items[1].Selected, lv.Items[2].Selected });
+        Assert.Equal(12, lv.Items[2].Tag);
         Assert.False(GALVARA.SER.LoadCombo(cmb, 0, "SELEC"));
     }
 
