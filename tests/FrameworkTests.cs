@@ -73,3 +73,22 @@ public class FrameworkTests
         t.Save();
     }
 }
+
+public class UserTests
+{
+    [Fact]
+    public void TerminalAndPasswordGoThroughTheHostsHandlers()
+    {
+        HSYS s = Host.Start("user");
+        Assert.Equal(0, s.mUSR.SetTerminalID(0));
+        s.mUSR.NoTerminalSet += o => 12;
+        Assert.Equal(12, s.mUSR.SetTerminalID(0));
+        Assert.Equal(5, s.mUSR.SetTerminalID(5));
+
+        Assert.Equal("", s.mUSR.Decrypt("abc"));
+        s.mUSR.DecryptIt += (o, p) => p.ToUpper();
+        Assert.Equal("ABC", s.mUSR.Decrypt("abc"));
+        s.mUSR.Settings = "X";
+        Assert.Equal("abc", s.mUSR.Decrypt("abc"));
+    }
+}
