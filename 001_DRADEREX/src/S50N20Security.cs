@@ -39,7 +39,7 @@ namespace DRADEREX
         }
 
         /// <summary>
-        /// A code that does not decrypt, or that names another application, sets Error.
+        /// A code that does not decrypt, or whose numbers do not parse, sets Error.
         /// </summary>
         public S50N20SecurityDec S50N20Decode(string code, int application_id)
         {
@@ -56,8 +56,6 @@ namespace DRADEREX
             }
             try
             {
-                string app = GALVARA.ExtractSetting("Application_Id", txt);
-                if (app != "" && Convert.ToInt32(app) != application_id) ret.Error = 2;
                 ret.SerialNo = GALVARA.ExtractSetting("SerialNo", txt);
                 ret.Configuration = Convert.ToInt32(GALVARA.ExtractSetting("Configuration", txt));
                 ret.Registration_Day = Convert.ToInt32(GALVARA.ExtractSetting("Registration_Day", txt));
