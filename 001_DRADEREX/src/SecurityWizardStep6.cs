@@ -84,13 +84,22 @@ namespace DRADEREX
 
         bool ApplyLicense()
         {
+            return TakeLicence(this, () => WLMS.Installation_Login(GALVARA.SYS.mSEX.WebUser, GALVARA.SYS.mSEX.WebPass, GALVARA.SYS.mSEX.WebDomain, SecurityWizardStep5.Config_File, "N"));
+        }
+
+        /// <summary>
+        /// Runs one licence call of a step. On success the instance id and licence code of the
+        /// answer are kept; a refusal or a failed call is logged and gives false.
+        /// </summary>
+        internal static bool TakeLicence(SecurityWizardStepTemplate step, Func<CResponse> call)
+        {
             bool bResult = false;
             Cursor.Current = Cursors.WaitCursor;
             try
             {
-                if (TestConnection())
+                if (step.TestConnection())
                 {
-                    CResponse mRS = WLMS.Installation_Login(GALVARA.SYS.mSEX.WebUser, GALVARA.SYS.mSEX.WebPass, GALVARA.SYS.mSEX.WebDomain, SecurityWizardStep5.Config_File, "N");
+                    CResponse mRS = call();
                     if (mRS.Response_Code == 0)
                     {
                         bResult = true;
@@ -99,14 +108,12 @@ namespace DRADEREX
                     }
                     else
                     {
-                        Cursor.Current = Cursors.Default;
                         GALVARA.SYS.mLOG.WriteErrLog(mRS.Response_Code.ToString() + " " + GALVARA.ExtractSetting("ERROR", mRS.Response_Msg));
                     }
                 }
             }
             catch (Exception ex)
             {
-                Cursor.Current = Cursors.Default;
                 GALVARA.SYS.mLOG.WriteErrLog(ex.Message);
             }
             Cursor.Current = Cursors.Default;

@@ -149,33 +149,7 @@ namespace DRADEREX
 
         bool RegisterLicense()
         {
-            bool bResult = false;
-            Cursor.Current = Cursors.WaitCursor;
-            try
-            {
-                if (TestConnection())
-                {
-                    CResponse mRS = WLMS.Installation_Register(GALVARA.SYS.mSEX.WebUser, GALVARA.SYS.mSEX.WebPass, GALVARA.SYS.mSEX.WebDomain, Config_File, "N");
-                    if (mRS.Response_Code == 0)
-                    {
-                        bResult = true;
-                        GALVARA.SYS.mSEX.WLMS_IID = GALVARA.ExtractSetting("Instance_Id", mRS.Response_Msg);
-                        GALVARA.SYS.mSEX.Authentication_Code = GALVARA.ExtractSetting("PLC", mRS.Response_Msg);
-                    }
-                    else
-                    {
-                        Cursor.Current = Cursors.Default;
-                        GALVARA.SYS.mLOG.WriteErrLog(mRS.Response_Code.ToString() + " " + GALVARA.ExtractSetting("ERROR", mRS.Response_Msg));
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                Cursor.Current = Cursors.Default;
-                GALVARA.SYS.mLOG.WriteErrLog(ex.Message);
-            }
-            Cursor.Current = Cursors.Default;
-            return bResult;
+            return SecurityWizardStep6.TakeLicence(this, () => WLMS.Installation_Register(GALVARA.SYS.mSEX.WebUser, GALVARA.SYS.mSEX.WebPass, GALVARA.SYS.mSEX.WebDomain, Config_File, "N"));
         }
 
         public override void StepNext()
