@@ -18,6 +18,6 @@ port=${LICENCE_PORT:-18731}
 mono stubs/LicenceServer/bin/Debug/net48/LicenceServer.exe "$port" >/dev/null &
 stub=$!
 trap 'kill $stub' EXIT
-until (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null; do sleep 0.2; done
+until (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null; do kill -0 $stub; sleep 0.2; done
 export http_proxy="http://127.0.0.1:$port"
 xvfb-run -a dotnet test DRADEREX.slnx --no-build -v q --nologo

@@ -70,14 +70,14 @@ public class DbTests
         HSYS s = Start();
         s.mLNG.Group_Id = 2;
         Assert.Equal("Hello", s.mLNG.GetLngText(5, 0, 0, "Hello", "greeting"));
-        s.mLNG.GetLngText(6, 0, 0, "O'Neil", null);
+        Assert.Equal("O'Neil", s.mLNG.GetLngText(6, 0, 0, "O'Neil", null));
         Assert.Equal("O'Neil", s.mLNG.GetLngText(6, 0, 0, "other", null));
         Assert.Equal("O'Neil", s.mLNG.GetIsolatedLngText(6, 0, 0, "other", null));
         Assert.Equal("Hello", s.mLNG.GetIsolatedLngText(5, 0, 0, "other", null));
 
         s.mLNG.Icon_Group_Id = 3;
-        Assert.Equal("Save", s.mLNG.GetIconText(1, "Save", "icon"));
-        Assert.Equal("Save", s.mLNG.GetIconText(1, "Other", "icon"));
+        Assert.Equal("Bob's", s.mLNG.GetIconText(1, "Bob's", "icon"));
+        Assert.Equal("Bob's", s.mLNG.GetIconText(1, "Other", "icon"));
 
         Assert.True(s.mDBA.ExecuteSQLCommand("INSERT INTO astLanguage_Text (Language_Id, Program_Id, Text_Id, Language_Text) VALUES (2, 7, 1, 'Eins'), (3, 7, 1, 'Un')"));
         s.mLNG.Source = UT_Source.DBTable;

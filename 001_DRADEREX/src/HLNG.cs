@@ -95,7 +95,6 @@ namespace DRADEREX
                     _sql = _sql.Replace("{@DOC@}", "'" + (doc ?? "").Replace("'", "''") + "'");
                     _sql = _sql.Replace("{@DEF@}", "'" + def + "'");
                     GALVARA.SYS.mDBA.ExecuteSQLCommand(_sql, true);
-                    ret = def;
                 }
             }
             if (_rx != null) _rx.Dispose();
@@ -136,7 +135,6 @@ namespace DRADEREX
                     _sql = _sql.Replace("{@DOC@}", "'" + (doc ?? "").Replace("'", "''") + "'");
                     _sql = _sql.Replace("{@DEF@}", "'" + def + "'");
                     GALVARA.SYS.mDBA.ExecuteIsolatedSQLCommand(_sql);
-                    ret = def;
                 }
             }
             if (_rx != null) _rx.Dispose();
@@ -173,7 +171,6 @@ namespace DRADEREX
                     _sql = _sql.Replace("{@DOC@}", "'" + (doc ?? "").Replace("'", "''") + "'");
                     _sql = _sql.Replace("{@DEF@}", "'" + def + "'");
                     GALVARA.SYS.mDBA.ExecuteSQLCommand(_sql,true);
-                    ret = def;
                 }
             }
             if (_rx != null) _rx.Dispose();
