@@ -658,15 +658,7 @@ namespace DRADEREX
                             GALVARA.SYS.mSEX.WebDomain = txtUCOMP.Text;
                             try { GALVARA.SYS.mSEX.WebRole = Convert.ToInt32(GALVARA.ExtractSetting("Role_Id", cResult.Response_Msg)); }
                             catch { }
-                            if ( GALVARA.ExtractSetting("EV", cResult.Response_Msg) != "0" 
-                                 && GALVARA.ExtractSetting("EV", cResult.Response_Msg) != "9" )
-                            {
-                                GALVARA.SYS.mSEX.VCODE = "OK"; 
-                            }
-                            else
-                            {
-                                GALVARA.SYS.mSEX.VCODE = "";
-                            }
+                            TakeEmailVerified(cResult);
                         }
                         else
                         {
@@ -680,6 +672,22 @@ namespace DRADEREX
             Cursor.Current = Cursors.Default;
             return Result;
         }
+        /// <summary>
+        /// Keeps in VCODE whether the login answer says the email address is verified (EV other
+        /// than 0 and 9).
+        /// </summary>
+        internal static void TakeEmailVerified(DRADEREX.bmssrv.CResponse cResult)
+        {
+            if ( GALVARA.ExtractSetting("EV", cResult.Response_Msg) != "0" 
+                 && GALVARA.ExtractSetting("EV", cResult.Response_Msg) != "9" )
+            {
+                GALVARA.SYS.mSEX.VCODE = "OK"; 
+            }
+            else
+            {
+                GALVARA.SYS.mSEX.VCODE = "";
+            }
+        }
         void RequestEmailSending()
         {
             try
@@ -689,6 +697,14 @@ namespace DRADEREX
             catch{}
         }
         public override int GetStepNextIndex()
+        {
+            return NextIndexByCodes();
+        }
+        /// <summary>
+        /// The first step still owed: 3 while the email is unverified, 4 without a promotion
+        /// code, 5 without a DCODE, else 6.
+        /// </summary>
+        internal static int NextIndexByCodes()
         {
             int MyResult = 6;
             if (GALVARA.SYS.mSEX.DCODE == "")

@@ -93,15 +93,7 @@ namespace DRADEREX
                     if (cResult.Response_Code == 0)
                     {
                         Result = true;
-                        if (GALVARA.ExtractSetting("EV", cResult.Response_Msg) != "0"
-                             && GALVARA.ExtractSetting("EV", cResult.Response_Msg) != "9")
-                        {
-                            GALVARA.SYS.mSEX.VCODE = "OK";
-                        }
-                        else
-                        {
-                            GALVARA.SYS.mSEX.VCODE = "";
-                        }
+                        SecurityWizardStep2.TakeEmailVerified(cResult);
                     }
                     else
                     {
@@ -121,20 +113,7 @@ namespace DRADEREX
 
         public override int GetStepNextIndex()
         {
-            int MyResult = 6;
-            if (GALVARA.SYS.mSEX.DCODE == "")
-            {
-                MyResult = 5;
-            }
-            if (GALVARA.SYS.mSEX.PCODE == "")
-            {
-                MyResult = 4;
-            }
-            if (GALVARA.SYS.mSEX.VCODE == "")
-            {
-                MyResult = 3;
-            }
-            return MyResult;
+            return SecurityWizardStep2.NextIndexByCodes();
         }
 
         public override void StepNext()
