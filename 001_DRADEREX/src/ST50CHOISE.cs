@@ -356,57 +356,67 @@ namespace DRADEREX
 		{
 			get
 			{
-				string strCFG = "";
-                
-				strCFG = "M2G={@M2G@};CFG={@CFG@};LUX={@LUX@};LAX={@LAX@};APP={@APP@};UID={@UID@};ILC={@ILC@};INS={@INS@};";
-				strCFG = strCFG.Replace("{@M2G@}","12");
-
-                if (!cmbLIC.Visible)
-                {
-					strCFG = strCFG.Replace("{@CFG@}", "9");
-					strCFG = strCFG.Replace("{@LUX@}", "9");
-                }
-                else
-                {
-					strCFG = strCFG.Replace("{@CFG@}", GALVARA.ExtractSetting("CFG", cmbLIC.Text));
-
-					switch (GALVARA.ExtractSetting("CFG", cmbLIC.Text))
-					{
-						case "1":	//Unlimited
-							{
-								if (LUX == 9)
-								{
-									strCFG = strCFG.Replace("{@LUX@}", "12");
-								}
-								break;
-							}
-						case "25":	//1 year
-							{
-								if ((LUX == 9) || (LUX == 5))
-								{
-									strCFG = strCFG.Replace("{@LUX@}", "19");
-								}
-								break;
-							}
-					}    
-
-					strCFG = strCFG.Replace("{@LUX@}", "9");
-				}
-				strCFG = strCFG.Replace("{@LAX@}", GALVARA.SYS.mSEX.Application_License_Access_Level.ToString());
-				strCFG = strCFG.Replace("{@APP@}", GALVARA.SYS.mAPP.Application_Name);
-				strCFG = strCFG.Replace("{@UID@}", GALVARA.SYS.mSEX.WLMS_UID);
-				strCFG = strCFG.Replace("{@ILC@}", txtILC.Text);
-				if (GALVARA.SYS.mSEX.WLMS_IID != "")
-				{
-					strCFG = strCFG.Replace("{@INS@}",GALVARA.SYS.mSEX.WLMS_IID);
-				}
-				else 
-				{
-					strCFG = strCFG.Replace("{@INS@}", GALVARA.SYS.mAPP.Application_Instance_Name);
-				}
-
-				return strCFG;
+				return MakeConfigFile(cmbLIC.Visible ? cmbLIC.Text : null, LUX, txtILC.Text);
 			}
+		}
+
+		/// <summary>
+		/// The configuration sent with a licence registration: license is a licence length entry
+		/// such as "1 year;CFG=25;" (null when none is offered), LUX the user's access level and ilc
+		/// the installation code.
+		/// </summary>
+		internal static string MakeConfigFile(string license, int LUX, string ilc)
+		{
+			string strCFG = "";
+            
+			strCFG = "M2G={@M2G@};CFG={@CFG@};LUX={@LUX@};LAX={@LAX@};APP={@APP@};UID={@UID@};ILC={@ILC@};INS={@INS@};";
+			strCFG = strCFG.Replace("{@M2G@}","12");
+
+            if (license == null)
+            {
+				strCFG = strCFG.Replace("{@CFG@}", "9");
+				strCFG = strCFG.Replace("{@LUX@}", "9");
+            }
+            else
+            {
+				strCFG = strCFG.Replace("{@CFG@}", GALVARA.ExtractSetting("CFG", license));
+
+				switch (GALVARA.ExtractSetting("CFG", license))
+				{
+					case "1":	//Unlimited
+						{
+							if (LUX == 9)
+							{
+								strCFG = strCFG.Replace("{@LUX@}", "12");
+							}
+							break;
+						}
+					case "25":	//1 year
+						{
+							if ((LUX == 9) || (LUX == 5))
+							{
+								strCFG = strCFG.Replace("{@LUX@}", "19");
+							}
+							break;
+						}
+				}    
+
+				strCFG = strCFG.Replace("{@LUX@}", "9");
+			}
+			strCFG = strCFG.Replace("{@LAX@}", GALVARA.SYS.mSEX.Application_License_Access_Level.ToString());
+			strCFG = strCFG.Replace("{@APP@}", GALVARA.SYS.mAPP.Application_Name);
+			strCFG = strCFG.Replace("{@UID@}", GALVARA.SYS.mSEX.WLMS_UID);
+			strCFG = strCFG.Replace("{@ILC@}", ilc);
+			if (GALVARA.SYS.mSEX.WLMS_IID != "")
+			{
+				strCFG = strCFG.Replace("{@INS@}",GALVARA.SYS.mSEX.WLMS_IID);
+			}
+			else 
+			{
+				strCFG = strCFG.Replace("{@INS@}", GALVARA.SYS.mAPP.Application_Instance_Name);
+			}
+
+			return strCFG;
 		}
 
 		public DRADEREX.bmssrv.LMS WLMS

@@ -101,55 +101,10 @@ namespace DRADEREX
             if (lblTitle != null) lblTitle.Text = "License Length!";
         }
 
-        private string Config_File
-        {
-            get
-            {
-                int LUX = GALVARA.SYS.mSEX.WebRole;
-                string strCFG = "M2G={@M2G@};CFG={@CFG@};LUX={@LUX@};LAX={@LAX@};APP={@APP@};UID={@UID@};ILC={@ILC@};INS={@INS@};";
-                strCFG = strCFG.Replace("{@M2G@}", "12");
-                strCFG = strCFG.Replace("{@CFG@}", GALVARA.ExtractSetting("CFG", cmbLIC.Text));
-
-                switch (GALVARA.ExtractSetting("CFG", cmbLIC.Text))
-                {
-                    case "1":	//Unlimited
-                        {
-                            if (LUX == 9)
-                            {
-                                strCFG = strCFG.Replace("{@LUX@}", "12");
-                            }
-                            break;
-                        }
-                    case "25":	//1 year
-                        {
-                            if ((LUX == 9) || (LUX == 5))
-                            {
-                                strCFG = strCFG.Replace("{@LUX@}", "19");
-                            }
-                            break;
-                        }
-                }
-
-                strCFG = strCFG.Replace("{@LUX@}", "9");
-                strCFG = strCFG.Replace("{@LAX@}", GALVARA.SYS.mSEX.Application_License_Access_Level.ToString());
-                strCFG = strCFG.Replace("{@APP@}", GALVARA.SYS.mAPP.Application_Name);
-                strCFG = strCFG.Replace("{@UID@}", GALVARA.SYS.mSEX.WLMS_UID);
-                strCFG = strCFG.Replace("{@ILC@}", GALVARA.SYS.mSEX.ILC);
-                if (GALVARA.SYS.mSEX.WLMS_IID != "")
-                {
-                    strCFG = strCFG.Replace("{@INS@}", GALVARA.SYS.mSEX.WLMS_IID);
-                }
-                else
-                {
-                    strCFG = strCFG.Replace("{@INS@}", GALVARA.SYS.mAPP.Application_Instance_Name);
-                }
-                return strCFG;
-            }
-        }
-
         bool RegisterLicense()
         {
-            return SecurityWizardStep6.TakeLicence(this, () => WLMS.Installation_Register(GALVARA.SYS.mSEX.WebUser, GALVARA.SYS.mSEX.WebPass, GALVARA.SYS.mSEX.WebDomain, Config_File, "N"));
+            return SecurityWizardStep6.TakeLicence(this, () => WLMS.Installation_Register(GALVARA.SYS.mSEX.WebUser, GALVARA.SYS.mSEX.WebPass, GALVARA.SYS.mSEX.WebDomain,
+                ST50CHOISE.MakeConfigFile(cmbLIC.Text, GALVARA.SYS.mSEX.WebRole, GALVARA.SYS.mSEX.ILC), "N"));
         }
 
         public override void StepNext()
