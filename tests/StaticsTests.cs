@@ -32,6 +32,8 @@ public class StaticsTests
         Assert.Equal("", GALVARA.ExtractSetting("Q", "Q=a=b;"));
         Assert.Equal("A=1;B=2;", GALVARA.SetSetting("A=1;", "B", "2"));
         Assert.Equal("A=9;B=2;", GALVARA.SetSetting("A=1;B=2;", "A", "9"));
+        Assert.Equal("USERID=5;ID=7;", GALVARA.SetSetting("USERID=5;", "ID", "7"));
+        Assert.Equal("A=1;B=3", GALVARA.SetSetting("A=1;B=2", "B", "3"));
         Assert.Equal("ab7", GALVARA.ReplaceSetting("ab12", "0123456789", "7"));
         Assert.Equal("at " + DateTime.Now.ToString("yyyy"), GALVARA.ReplaceNOWParameter("at {@NOW@}", "NOWFORMAT=yyyy;"));
     }

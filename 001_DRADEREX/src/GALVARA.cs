@@ -168,7 +168,7 @@ namespace DRADEREX
             {
                 if (fmt_now == "")
                 {
-                    ret = ret.Replace("{@NOW@}", DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss"));
+                    ret = ret.Replace("{@NOW@}", DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
                 }
                 else
                 {
@@ -187,15 +187,15 @@ namespace DRADEREX
         {
             string ret = previous_cfg;
 
-            // This is a plain substring test, so name "ID" also matches inside "USERID=5;". In
-            // that case the value of USERID is the one replaced.
-            if (previous_cfg.Contains(name + "="))
+            // The name must start the string or follow a ';', so name "ID" does not match inside
+            // "USERID=5;".
+            int at = (";" + previous_cfg).IndexOf(";" + name + "=");
+            if (at >= 0)
             {
-                int start = ret.IndexOf(name + "=") + name.Length + 1;
-                // An existing entry must be ended by ';'. If it is not, end is -1 and Substring
-                // throws ArgumentOutOfRangeException, which is not caught here.
+                int start = at + name.Length + 1;
+                // The last entry may lack its ';'; its value then runs to the end of the string.
                 int end = ret.IndexOf(";", start);
-                ret = ret.Substring(0, start) + value + ret.Substring(end);
+                ret = ret.Substring(0, start) + value + (end < 0 ? "" : ret.Substring(end));
             }
             else
             {
