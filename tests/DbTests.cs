@@ -62,6 +62,8 @@ public class DbTests
         s.mINI.Get_DB_INI_Key("Item2", "b");
         s.mINI.Get_DB_INI_Key("Item3", "c");
         Assert.Equal(new[] { "a", "b" }, s.mINI.Get_DB_INI_Keys("Item", 1, 2).ToArray());
+        s.mINI.Get_DB_INI_Key("Item10", "j");
+        Assert.Equal(new[] { "b", "c", "j" }, s.mINI.Get_DB_INI_Keys("Item", 2, 10).ToArray());
     }
 
     [Fact]
@@ -109,6 +111,15 @@ public class DbTests
         Assert.Equal(new[] { false, false, true }, new[] { lv.Items[0].Selected, lv.Items[1].Selected, lv.Items[2].Selected });
         Assert.Equal(12, lv.Items[2].Tag);
         Assert.False(GALVARA.SER.LoadCombo(cmb, 0, "SELEC"));
+        // No rows is a normal result: no error box, nothing selected.
+        bool errorShown = false;
+        Timer t = new Timer { Interval = 300 };
+        t.Tick += (o, e) => { foreach (Form f in Application.OpenForms) { errorShown = true; f.Close(); break; } };
+        t.Start();
+        Assert.True(GALVARA.SER.LoadCombo(cmb, 0, sql.Replace("=9", "=8")));
+        t.Stop();
+        Assert.False(errorShown);
+        Assert.Equal(-1, cmb.SelectedIndex);
     }
 
     [Fact]
@@ -123,6 +134,11 @@ public class DbTests
         Form g = new Form();
         GALVARA.SER.LoadFormInfo(g, 4, 1, "doc");
         Assert.Equal("Stored", g.Text);
+
+        s.mDBA.Close();
+        s.mDBA.ConnectionString = "Driver={No Such Driver};";
+        Assert.True(GALVARA.SER.LoadFormInfo(f, 4, 1, "doc"));
+        Assert.Equal("Default's title", f.Text);
     }
 
     [Fact]
@@ -133,6 +149,16 @@ public class DbTests
         w.Parameter_Group.Name = "P";
         GALVARA.AddParameterNode(1, "Who", "world", w.Parameter_Group, "", 0);
         Assert.Equal("7 world world", w.ProcessSQLCommands("{@Application_Id@} {@Who@} {@P.Who@}"));
+        System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+        try
+        {
+            Assert.Equal(DateTime.Now.ToString("MM'/'dd'/'yyyy"), w.ProcessSQLCommands("{@NOW@}").Substring(0, 10));
+        }
+        finally
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+        }
 
         WebBrowser wb = new WebBrowser();
         Assert.Equal("<b>world</b>", w.HWEB_Content(HWEBDYNA_E.Dynamic_All, wb, "SELECT '<b>{@Who@}</b>' AS \"WEBPAGE\"", "", "", ""));

@@ -20,9 +20,8 @@ namespace DRADEREX
         public string ServiceSQL002 = "INSERT INTO sys_Config (Terminal_Id,Program_Id,Key_Name,Key_Value) VALUES({@TRM@},{@APP@},'{@KEY@}','{@VAL@}')";
         public string ServiceSQL003 = "UPDATE sys_Config SET Key_Value='{@VAL@}' WHERE Terminal_Id={@TRM@} AND Program_Id={@APP@} AND Key_Name='{@KEY@}'";
         /// <summary>
-        /// Key names are compared as strings. With "Item", 1 and 10 the range is 'Item1' to
-        /// 'Item10', which excludes 'Item2' to 'Item9'. There is no ORDER BY, so row order depends
-        /// on the database.
+        /// Key names are compared as strings, so Get_DB_INI_Keys runs it once per index with both
+        /// bounds set to that key, e.g. 'Item2' to 'Item2'.
         /// </summary>
         public string ServiceSQL101 = "SELECT Key_Value FROM sys_Config WHERE Terminal_Id={@TRM@} AND Program_Id={@APP@} AND (Key_Name>='{@KEY1@}' AND Key_Name<='{@KEY2@}')";
         public string ServiceSQL102 = "INSERT INTO sys_Config (Terminal_Id,Program_Id,Key_Name,Key_Value) VALUES({@TRM@},{@APP@},'{@KEY@}','{@VAL@}')";
@@ -131,28 +130,31 @@ namespace DRADEREX
             return ret;
         }
         /// <summary>
-        /// When GetDataTable returns null the list is empty. Exceptions reach the caller, and a
-        /// missing Key_Value field becomes "".
+        /// Values come in index order, from Start_Index to End_Index. An index whose query returns
+        /// null adds nothing. Exceptions reach the caller, and a missing Key_Value field becomes "".
         /// </summary>
         public List<string> Get_DB_INI_Keys(string Key_Name, int Start_Index, int End_Index)
         {
             List<string> rVal = new List<string>();
             string SQLStr;
             DataTable tmpDT = null;
-            SQLStr = ServiceSQL101;
-            SQLStr = SQLStr.Replace("{@TRM@}", GALVARA.SYS.Terminal_Id.ToString());
-            SQLStr = SQLStr.Replace("{@APP@}", GALVARA.SYS.Application_Id.ToString());
-            SQLStr = SQLStr.Replace("{@KEY1@}", SqlEscape(Key_Name + Start_Index.ToString()));
-            SQLStr = SQLStr.Replace("{@KEY2@}", SqlEscape(Key_Name + End_Index.ToString()));
-            tmpDT = GALVARA.SYS.mDBA.GetDataTable(SQLStr, true);
-            if (tmpDT != null)
+            for (int i = Start_Index; i <= End_Index; i++)
             {
-                foreach (DataRow drow in tmpDT.Rows)
+                SQLStr = ServiceSQL101;
+                SQLStr = SQLStr.Replace("{@TRM@}", GALVARA.SYS.Terminal_Id.ToString());
+                SQLStr = SQLStr.Replace("{@APP@}", GALVARA.SYS.Application_Id.ToString());
+                SQLStr = SQLStr.Replace("{@KEY1@}", SqlEscape(Key_Name + i.ToString()));
+                SQLStr = SQLStr.Replace("{@KEY2@}", SqlEscape(Key_Name + i.ToString()));
+                tmpDT = GALVARA.SYS.mDBA.GetDataTable(SQLStr, true);
+                if (tmpDT != null)
                 {
-                    rVal.Add(GALVARA.GetFieldStringValue(drow, "Key_Value", ""));
+                    foreach (DataRow drow in tmpDT.Rows)
+                    {
+                        rVal.Add(GALVARA.GetFieldStringValue(drow, "Key_Value", ""));
+                    }
                 }
+                if (tmpDT != null) tmpDT.Dispose();
             }
-            if (tmpDT != null) tmpDT.Dispose();
             return rVal;
         }
         public string Get_DB_INI_Key(string Key_Name, string Key_Value_Default)

@@ -52,7 +52,9 @@ namespace DRADEREX
                 if (_TEMP_TABLE != null) _TEMP_TABLE.Dispose();
                 try
                 {
-                    cmb.SelectedIndex = _n;
+                    // The count check skips the selection when the query returned no rows.
+                    if (cmb.Items.Count > _n)
+                        cmb.SelectedIndex = _n;
                 }
                 catch (Exception ER)
                 {
@@ -156,7 +158,7 @@ namespace DRADEREX
         /// <summary>
         /// If the form has a stored row, its title comes from the table. Otherwise the current
         /// title, position and size are inserted as that form's row, so the first open records the
-        /// defaults. Always returns true.
+        /// defaults. A lookup that yields no table leaves the form as it is. Always returns true.
         /// </summary>
         public bool LoadFormInfo(Form frm, int _id, int _pid, string doc)
         {
@@ -166,6 +168,7 @@ namespace DRADEREX
             sSQL=sSQL + " AND Program_Id=" + GALVARA.SYS.mDBA.Application_Id.ToString();
             sSQL = sSQL + " AND Form_Id=" + _id.ToString();
             _TEMP_TABLE = GALVARA.SYS.mDBA.GetDataTable(sSQL);
+            if (_TEMP_TABLE == null) return true;
             if (_TEMP_TABLE.Rows.Count > 0)
             {
                 frm.Text = _TEMP_TABLE.Rows[0]["Form_Text"].ToString();
@@ -201,7 +204,7 @@ namespace DRADEREX
 
         /// <summary>
         /// Unlike the other loaders, Tag holds the int id rather than an HOBJ, and a row that fails
-        /// conversion throws instead of being skipped.
+        /// conversion throws instead of being skipped; redrawing is switched back on first.
         /// </summary>
         public bool LoadLView(ListView lst, int _id, string sSQL)
         {
@@ -214,24 +217,30 @@ namespace DRADEREX
                 // BeginUpdate holds back redrawing until EndUpdate, so all rows are painted at
                 // once.
                 lst.BeginUpdate();
-                ListViewItem _iL;
-                foreach (DataRow _D in _TEMP_TABLE.Rows)
+                try
                 {
-
-                    _iL = new ListViewItem();
-                    _iL.Text = _D["Item_Name"].ToString();
-                    _iL.Tag = Convert.ToInt32(_D["Item_Id"].ToString());
-                    lst.Items.Add(_iL);
-                    // With _id 0, only the first row is selected, because _n blocks every later
-                    // row. With a nonzero _id, every row with that id is selected, and the first
-                    // row is selected only if its own id matches.
-                    if ((_id == Convert.ToInt32(_D["Item_Id"].ToString())) || ((_id == 0) && (_n == 0)))
+                    ListViewItem _iL;
+                    foreach (DataRow _D in _TEMP_TABLE.Rows)
                     {
-                        _iL.Selected = true;
-                        _n = 1;
+
+                        _iL = new ListViewItem();
+                        _iL.Text = _D["Item_Name"].ToString();
+                        _iL.Tag = Convert.ToInt32(_D["Item_Id"].ToString());
+                        lst.Items.Add(_iL);
+                        // With _id 0, only the first row is selected, because _n blocks every
+                        // later row. With a nonzero _id, every row with that id is selected, and
+                        // the first row is selected only if its own id matches.
+                        if ((_id == Convert.ToInt32(_D["Item_Id"].ToString())) || ((_id == 0) && (_n == 0)))
+                        {
+                            _iL.Selected = true;
+                            _n = 1;
+                        }
                     }
                 }
-                lst.EndUpdate();
+                finally
+                {
+                    lst.EndUpdate();
+                }
                 _Result = true;
             }
             return _Result;

@@ -17,8 +17,9 @@ namespace DRADEREX
 
         public string ProcessSQLCommands(string sSQL)
         {
-            sSQL = sSQL.Replace("{@NOW@}", DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss"));
-            sSQL = sSQL.Replace("{@CURRENT@}", DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss"));
+            // The invariant culture keeps the '/' and ':' separators whatever the machine's culture.
+            sSQL = sSQL.Replace("{@NOW@}", DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
+            sSQL = sSQL.Replace("{@CURRENT@}", DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
             sSQL = sSQL.Replace("{@Application_Id@}", GALVARA.SYS.Application_Id.ToString());
             sSQL = sSQL.Replace("{@Terminal_Id@}", GALVARA.SYS.Terminal_Id.ToString());
             sSQL = sSQL.Replace("{@Program_User_Id@}", GALVARA.SYS.mUSR.User_Id.ToString());
@@ -61,9 +62,12 @@ namespace DRADEREX
                 case HWEBDYNA_E.Static_Template_Dynamic_Content:
                     sCONTENT = LoadHTMLFile(WEB_TEMPLATE_FILE);
                     sSQL = WEB_CONTENT_SQL;
-                    if (sSQL == "") return sCONTENT;
-                    sSQL = ProcessSQLCommands(sSQL);
-                    sCONTENT = LoadDynamicContent(sCONTENT, sSQL);
+                    // Without a content query the template is shown as it stands.
+                    if (sSQL != "")
+                    {
+                        sSQL = ProcessSQLCommands(sSQL);
+                        sCONTENT = LoadDynamicContent(sCONTENT, sSQL);
+                    }
 
                     if (sCONTENT != sWEBSITE)
                     {
@@ -76,9 +80,11 @@ namespace DRADEREX
                     sSQL = ProcessSQLCommands(sSQL);
                     sCONTENT = LoadDynamicHTML(sSQL);
                     sSQL = WEB_CONTENT_SQL;
-                    if (sSQL == "") return sCONTENT;
-                    sSQL = ProcessSQLCommands(sSQL);
-                    sCONTENT = LoadDynamicContent(sCONTENT, sSQL);
+                    if (sSQL != "")
+                    {
+                        sSQL = ProcessSQLCommands(sSQL);
+                        sCONTENT = LoadDynamicContent(sCONTENT, sSQL);
+                    }
 
                     if (sCONTENT != sWEBSITE)
                     {
