@@ -44,6 +44,27 @@ public class LogTests
         s.mLOG.WriteLog("second", 0, "T", 3);
         Assert.Contains("first", File.ReadAllText(Path.Combine(d, "old" + y + "T3.log")));
         Assert.DoesNotContain("first", File.ReadAllText(Path.Combine(d, "app" + y + "T3.log")));
+
+        // Below the limit, and when names change, the log grows instead of being moved.
+        s.mLOG.PurgeAfter = 100000;
+        s.mLOG.WriteLog("third", 0, "T", 3);
+        Assert.Contains("second", File.ReadAllText(Path.Combine(d, "app" + y + "T3.log")));
+        s.mLOG.PurgeAfter = 0;
+        s.mLOG.FileName = Path.Combine(d, "new.log");
+        s.mLOG.WriteLog("fourth", 0);
+        s.mLOG.WriteLog("fifth", 0, "T", 3);
+        s.mLOG.WriteLog("sixth", 0);
+        Assert.Contains("fourth", File.ReadAllText(Path.Combine(d, "new.log")));
+
+        // A move that fails switches the purge off once, and the line is still written.
+        string b = Path.Combine(d, "b.log");
+        File.WriteAllText(b, "");
+        s.mLOG.PurgeFileName = Path.Combine(d, "missing", "old.log");
+        s.mLOG.FileName = b;
+        s.mLOG.WriteLog("seventh", 0);
+        string text = File.ReadAllText(b);
+        Assert.Contains("Auto-Purge Option has failed", text);
+        Assert.Contains("seventh", text);
     }
 
     [Fact]

@@ -25,9 +25,9 @@ namespace DRADEREX
         public string FileNameDateTimeFormat = "dd";
         public bool UseDateTimeInFileName = false;
         /// <summary>
-        /// Holds the first resolved file name written and is not changed afterwards in this class.
-        /// Once a later name differs, for example after the date part changes, the rotation block
-        /// in MainWriteLog runs even when PurgeAfter is 0.
+        /// Holds the file name resolved without prefix at the last write. When the next one
+        /// differs, for example after the date part changes, the rotation block in MainWriteLog
+        /// runs once even when PurgeAfter is 0.
         /// </summary>
         private string PreviouslyUsedLogFileName = "";
         /// <summary>
@@ -318,12 +318,18 @@ namespace DRADEREX
                 //*Program Auto Purge Log Feature
                 try
                 {
-                    if (PreviouslyUsedLogFileName == "") PreviouslyUsedLogFileName = sfile;
+                    string dfile = NewFileName(FileName, "", 0);
+                    if (PreviouslyUsedLogFileName == "") PreviouslyUsedLogFileName = dfile;
+                    // The name is taken before any move, so a failed move is not retried by the
+                    // nested call in the catch below.
+                    bool renamed = PreviouslyUsedLogFileName != dfile;
+                    PreviouslyUsedLogFileName = dfile;
                     FileInfo myProc = new FileInfo(sfile);
                     if (myProc.Exists == true)
                     {
-                        // Rotation renames the current file to the resolved purge name.
-                        if (PurgeAfter > 0 || PreviouslyUsedLogFileName != sfile)
+                        // Rotation renames the current file to the resolved purge name: once the
+                        // size limit is reached, or when the name has changed.
+                        if (PurgeAfter > 0 || renamed)
                         {
                             if (myProc.Length >= PurgeAfter)
                             {
@@ -338,7 +344,7 @@ namespace DRADEREX
                                 File.Move(sfile, NewFileName(PurgeFileName, prefix, prefix_id));
                                 comp = true;
                             }
-                            if (comp == false)
+                            if (comp == false && renamed)
                             {
                                 try
                                 {
@@ -371,19 +377,22 @@ namespace DRADEREX
                     // OpenOrCreate plus seeking to the end appends to an existing file and creates
                     // a missing one.
                     FileStream fstream = new FileStream(sfile, FileMode.OpenOrCreate, FileAccess.ReadWrite);
-                    StreamWriter sw = new StreamWriter(fstream);
-                    sw.BaseStream.Seek(0, SeekOrigin.End);
-                    sw.WriteLine(myLog);
-                    // Queued lines go after the current entry, so their order in the file is not
-                    // chronological; the "B" prefix marks them.
-                    while (msgs.Count > 0)
+                    // The using block closes the file also when a write or the flush throws.
+                    using (StreamWriter sw = new StreamWriter(fstream))
                     {
-                        sw.WriteLine("B" + msgs[0].ToString());
-                        msgs.RemoveAt(0);
+                        sw.BaseStream.Seek(0, SeekOrigin.End);
+                        sw.WriteLine(myLog);
+                        // Queued lines go after the current entry, so their order in the file is
+                        // not chronological; the "B" prefix marks them.
+                        while (msgs.Count > 0)
+                        {
+                            sw.WriteLine("B" + msgs[0].ToString());
+                            msgs.RemoveAt(0);
+                        }
+                        sw.Flush();
+                        //*Close all file handlers and exit
+                        sw.Close();
                     }
-                    sw.Flush();
-                    //*Close all file handlers and exit
-                    sw.Close();
 
                 }
                 catch (Exception e1)
@@ -417,13 +426,15 @@ namespace DRADEREX
                 try
                 {
                     FileStream fstream = new FileStream(LFileName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
-                    StreamWriter sw = new StreamWriter(fstream);
-                    sw.BaseStream.Seek(0, SeekOrigin.End);
-                    myLog = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + ":" + DateTime.Now.Millisecond.ToString("000") + IdentityStr + input;
-                    sw.WriteLine(myLog);
-                    sw.Flush();
-                    //*Close all file handlers and exit
-                    sw.Close();
+                    using (StreamWriter sw = new StreamWriter(fstream))
+                    {
+                        sw.BaseStream.Seek(0, SeekOrigin.End);
+                        myLog = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + ":" + DateTime.Now.Millisecond.ToString("000") + IdentityStr + input;
+                        sw.WriteLine(myLog);
+                        sw.Flush();
+                        //*Close all file handlers and exit
+                        sw.Close();
+                    }
 
                 }
                 catch { }
@@ -443,12 +454,14 @@ namespace DRADEREX
             try
             {
                 FileStream fstream = new FileStream(filename, FileMode.OpenOrCreate, FileAccess.ReadWrite);
-                StreamWriter sw = new StreamWriter(fstream);
-                sw.BaseStream.Seek(0, SeekOrigin.End);
-                sw.WriteLine(input);
-                sw.Flush();
-                //*Close all file handlers and exit
-                sw.Close();
+                using (StreamWriter sw = new StreamWriter(fstream))
+                {
+                    sw.BaseStream.Seek(0, SeekOrigin.End);
+                    sw.WriteLine(input);
+                    sw.Flush();
+                    //*Close all file handlers and exit
+                    sw.Close();
+                }
 
             }
             catch (Exception e1)
@@ -584,6 +597,7 @@ namespace DRADEREX
                 GALVARA.SYS.mREG.SetValue(Short_Name + "_LIMIT", LimitLevel.ToString());
                 GALVARA.SYS.mREG.SetValue(Short_Name + "_UDT", UseDateTimeInFileName.ToString());
                 GALVARA.SYS.mREG.SetValue(Short_Name + "_UDTFORMAT", FileNameDateTimeFormat);
+                GALVARA.SYS.mREG.SetValue(Short_Name + "_ERROR_EXIT", DropOutOnError.ToString());
 
                 // Uses the same letter scheme as Load, so a saved string reads back to the same
                 // flags.
