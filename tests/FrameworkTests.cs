@@ -20,6 +20,22 @@ public class FrameworkTests
         Assert.Equal("ACME", t.mAPP.Company_Name);
         Assert.Equal("DSN=x", t.mDBA.ConnectionString);
         Assert.Equal("bob", t.mUSR.UserName);
+
+        // A configuration file that cannot be written is logged and makes Save fail.
+        string cfg = Path.Combine(t.mREG.XMLFolder.Replace('\\', '/'), "TestApp-save.config");
+        string log = Path.GetTempFileName();
+        t.mLOG.FileName = log;
+        File.Delete(cfg);
+        Directory.CreateDirectory(cfg);
+        try
+        {
+            Assert.False(t.Save());
+        }
+        finally
+        {
+            Directory.Delete(cfg);
+        }
+        Assert.Contains("SaveSchema", File.ReadAllText(log));
     }
 
     [Fact]
@@ -42,6 +58,7 @@ public class FrameworkTests
         Assert.False(s.mREG.UseXML_Instead);
         s.mREG.SetValue("LOG_PROBE", "42");
         Assert.Equal("42", Host.Start("reg", "XP").mREG.GetValue("LOG_PROBE", "0"));
+        Assert.True(s.mREG.ActiveSection("SECTION"));
     }
 
     [Fact]

@@ -48,6 +48,9 @@ namespace DRADEREX
         {
             try
             {
+                // The key left open by an earlier descent is closed; closing a hive root does
+                // nothing.
+                if (ActiveKey != null) ActiveKey.Close();
                 ActiveKey = Registry.LocalMachine;
             }
             catch (Exception exp)
@@ -74,7 +77,7 @@ namespace DRADEREX
                 if (ActiveKey == null)
                 {
                     ActiveKey =rkey;
-                    ActiveKey.CreateSubKey(MainKey);
+                    ActiveKey.CreateSubKey(MainKey).Close();
                     ActiveKey = ActiveKey.OpenSubKey(MainKey,true);
                     if (ActiveKey == null)
                     {
@@ -87,6 +90,8 @@ namespace DRADEREX
                         Error_Id = 0;
                     }
                 }
+                // The parent is closed once the descent has left it.
+                if (ActiveKey != null) rkey.Close();
             }
             catch (Exception exp)
             {
@@ -116,7 +121,7 @@ namespace DRADEREX
             bool ret_bool = false;
             try
             {
-                if (Error_Id != 0 && sec.Length > 0)
+                if (Error_Id == 0 && sec.Length > 0)
                 {
                     // The current key is kept so that it can be restored and the section created
                     // from it when opening fails.
@@ -125,7 +130,7 @@ namespace DRADEREX
                     if (ActiveKey == null)
                     {
                         ActiveKey = rkey;
-                        ActiveKey.CreateSubKey(sec);
+                        ActiveKey.CreateSubKey(sec).Close();
                         ActiveKey = ActiveKey.OpenSubKey(sec,true);
                         if (ActiveKey == null)
                         {
@@ -139,6 +144,11 @@ namespace DRADEREX
                             ret_bool = true;
                         }
                     }
+                    else
+                    {
+                        ret_bool = true;
+                    }
+                    if (ActiveKey != null) rkey.Close();
                 }
             }
             catch (Exception exp)
@@ -447,15 +457,18 @@ namespace DRADEREX
                 else
                 {
                     XmlSerializer x = new XmlSerializer(typeof(Reg_Matrix));
-                    TextWriter tw = new StreamWriter(fn);
-                    x.Serialize(tw, frm);
-                    tw.Flush();
-                    tw.Close();
+                    using (TextWriter tw = new StreamWriter(fn))
+                    {
+                        x.Serialize(tw, frm);
+                        tw.Flush();
+                        tw.Close();
+                    }
                     retval = true;
                 }
             }
-            catch
+            catch (Exception exp)
             {
+                GALVARA.SYS.mLOG.WriteErrLog("SaveSchema: " + exp.ToString(), "Failed to save configuration to file \n\r" + fn);
             }
             return retval;
         }
@@ -477,9 +490,13 @@ namespace DRADEREX
                 else
                 {
                     XmlSerializer x = new XmlSerializer(typeof(Reg_Matrix));
-                    TextReader tr = new StreamReader(fn);
-                    r_frm = (Reg_Matrix)x.Deserialize(tr);
-                    tr.Close();
+                    // The using block closes the file also when it fails to parse, so LoadXML can
+                    // write over it.
+                    using (TextReader tr = new StreamReader(fn))
+                    {
+                        r_frm = (Reg_Matrix)x.Deserialize(tr);
+                        tr.Close();
+                    }
                     if (r_frm != null)
                     {
                         retval = true;
@@ -583,6 +600,7 @@ namespace DRADEREX
         }
         public override bool Save()
         {
+            bool ret = true;
             string path = "";
             try
             {
@@ -594,19 +612,18 @@ namespace DRADEREX
                     path = CreateMasterPath();
                     XMLFolder = path;
                     path = path + "\\" + GALVARA.SYS.mAPP.Application_Name + "-" + GALVARA.SYS.mAPP.Application_Instance_Name + ".config";
-                    // The result of SaveSchema is not checked, so the return value reflects only
-                    // base.Save().
-                    SaveSchema(MARRAY, path);
+                    // A file that could not be written makes Save return false.
+                    ret = SaveSchema(MARRAY, path);
                 }
             }
             catch (Exception exp)
             {
                 GALVARA.SYS.mLOG.WriteErrLog("Error Save Reg:" + exp.ToString(),"Failed to save configuration to file \n\r" 
                     + path + "\\" + GALVARA.SYS.mAPP.Application_Name + "-" + GALVARA.SYS.mAPP.Application_Instance_Name + ".config");
+                ret = false;
             }
-            // base.Save() runs even when the "[S]" branch skipped writing or the write threw an
-            // exception.
-            return base.Save();
+            // base.Save() runs even when the "[S]" branch skipped writing or the write failed.
+            return base.Save() && ret;
         }
         #endregion
     }

@@ -279,7 +279,7 @@ namespace DRADEREX
             GALVARA.SYS.mREG.SetValue(Short_Name + "_TERMINAL", Terminal_Id.ToString());
 
             if (mREG.UseXML_Instead) {
-                mREG.Save();
+                if (!mREG.Save()) ret = false;
             }
 
             return ret;
