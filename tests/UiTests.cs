@@ -74,6 +74,16 @@ public class UiTests
             Assert.Null(w.WLMS);
         }
         Assert.Contains("-1 ERROR=", File.ReadAllText(log));
+
+        // A server that drops after the probe still leaves the built-in agreement shown.
+        s.mSEX.Settings = "[O]";
+        using (LicenseAgreementForm f = new LicenseAgreementForm())
+        {
+            DRADEREX.bmssrv.LMS dropped = new DRADEREX.bmssrv.LMS { Url = "http://127.0.0.1:1/", Proxy = new System.Net.WebProxy() };
+            typeof(LicenseAgreementForm).GetField("srv", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(f, dropped);
+            f.Show();
+            Assert.Contains("END USER LICENSE AGREEMENT", f.LicenseAgreement);
+        }
     }
 
     [Fact]
@@ -103,17 +113,23 @@ public class UiTests
     {
         HSYS s = Host.Start("cfg");
         s.mAPP.Company_Name = "Before";
+        s.mSEX.Settings = "MR";
         s.Save();
         GCAAM50CFG c = FRMS.Config;
         c.Show();
         Find(c, "txtAPP_COM").Text = "After Ok";
         ((Button)Find(c, "btnOk")).PerformClick();
         Assert.Equal("After Ok", s.mAPP.Company_Name);
+        Assert.Contains("MR", s.mSEX.Settings);
         Assert.Contains("After Ok", File.ReadAllText(Path.Combine(s.mREG.XMLFolder.Replace('\\', '/'), "TestApp-cfg.config")));
 
         c.Show();
         s.mAPP.Company_Name = "Unsaved";
+        Find(c, "txtAPP_COM").Text = "Discarded";
         ((Button)Find(c, "btnCancel")).PerformClick();
+        Assert.Equal("After Ok", s.mAPP.Company_Name);
+        c.Show();
+        ((Button)Find(c, "btnOk")).PerformClick();
         Assert.Equal("After Ok", s.mAPP.Company_Name);
         FRMS.Config = null;
         c.Dispose();

@@ -173,8 +173,9 @@ namespace DRADEREX
             // The connection and licence buttons write straight into GALVARA.SYS, so reloading here
             // drops those changes unless Ok saved them first.
             GALVARA.SYS.Load();
-            // Form.Load runs once per instance, so on a later show the controls keep what they
-            // held when the form was hidden.
+            // Form.Load runs once per instance, so the controls are refilled here from the
+            // reloaded settings; a later show then drops the discarded edits.
+            GCAAM50CFG_Load(sender, e);
             this.Hide();
         }
 
@@ -240,9 +241,10 @@ namespace DRADEREX
 
             // Settings is a string of tags, e.g. auto refresh plus the manual path gives
             // "[A][OLDSOX]". Load reads it back with Contains, so btnSEX_RESET_Click must build it
-            // the same way.
+            // the same way. The monitoring letters M, S, R and X follow the tags.
             string settings = chSEX_AUTO.Checked ? "[A]" : "";
             settings += rbSEX_UO.Checked ? "[OLDSOX]" : "";
+            settings += (chMON_MON.Checked ? "M" : "") + (chMON_SILENT.Checked ? "S" : "") + (chMON_DB.Checked ? "R" : "") + (chMON_SRV.Checked ? "X" : "");
             GALVARA.SYS.mSEX.ILC = txtSEX_ILC.Text;
             GALVARA.SYS.mSEX.Settings = settings;
             // Example: domain "dom", user "usr", password "pw" gives "D=dom;U=usr;P=pw;". Load
@@ -371,8 +373,9 @@ namespace DRADEREX
             txtSEX_PLC.Text = GALVARA.SYS.mSEX.Authentication_Code;
 
             // The monitoring options are single-letter substring tests on the same Settings
-            // string.
-            grpMON.Enabled = GALVARA.SYS.mSEX.Settings.Contains("M");
+            // string, with the bracketed tags such as "[OLDSOX]" taken out first.
+            string monitoring = System.Text.RegularExpressions.Regex.Replace(GALVARA.SYS.mSEX.Settings, @"\[[^\]]*\]", "");
+            grpMON.Enabled = monitoring.Contains("M");
             // Each box is toggled on and then off so its CheckedChanged handler runs whatever the
             // designer state. Every box starts unchecked, and the enable states of the dependent
             // controls match.
@@ -382,14 +385,14 @@ namespace DRADEREX
             chMON_SRV.Checked = false;
             chMON_DB.Checked = true;
             chMON_DB.Checked = false;
-            chMON_SILENT.Checked = GALVARA.SYS.mSEX.Settings.Contains("S");
-            chMON_MON.Checked = GALVARA.SYS.mSEX.Settings.Contains("M");
+            chMON_SILENT.Checked = monitoring.Contains("S");
+            chMON_MON.Checked = monitoring.Contains("M");
             // chMON_DB's handler rewrites the enable state of every other monitoring control. It
             // runs after chMON_MON's, so its result wins for label43 and txtMON_TICK, and
             // chMON_SRV on the next line decides label42 and txtMON_SPORT. Each handler runs only
             // if the value actually changes.
-            chMON_DB.Checked = GALVARA.SYS.mSEX.Settings.Contains("R");
-            chMON_SRV.Checked = GALVARA.SYS.mSEX.Settings.Contains("X");
+            chMON_DB.Checked = monitoring.Contains("R");
+            chMON_SRV.Checked = monitoring.Contains("X");
 
             // This runs last, so the custom page sees the built-in tabs already filled.
             if (CustomPageLoadEvent != null)

@@ -59,36 +59,45 @@ namespace DRADEREX
 				DRADEREX.bmssrv.HSP_File EX;
 				// This logs in again before the query, so it only succeeds when Load has already
 				// created srv. When srv is null, the built-in text is used.
-				if (TestConnection())
+				try
 				{
-					EX = srv.XExecuter(	GALVARA.SYS.mSEX.Application_Login, 
-									GALVARA.SYS.mSEX.Application_Pass, 
-									GALVARA.SYS.mSEX.Application_Id, 
-									GALVARA.SYS.mAPP.Application_Instance_Name, 
-									"", "", "", Command, "SXCOOL");
-					Cursor.Current = Cursors.Default;
-					// The value is taken only when ID is 0 and the first group has at least one
-					// node. An empty result leaves ret false and falls through to the built-in
-					// text.
-					if (EX.ID == 0)
+					if (TestConnection())
 					{
-						if (EX.Groups.Length > 0)
+						EX = srv.XExecuter(	GALVARA.SYS.mSEX.Application_Login, 
+										GALVARA.SYS.mSEX.Application_Pass, 
+										GALVARA.SYS.mSEX.Application_Id, 
+										GALVARA.SYS.mAPP.Application_Instance_Name, 
+										"", "", "", Command, "SXCOOL");
+						Cursor.Current = Cursors.Default;
+						// The value is taken only when ID is 0 and the first group has at least one
+						// node. An empty result leaves ret false and falls through to the built-in
+						// text.
+						if (EX.ID == 0)
 						{
-							if (EX.Groups[0].Nodes.Length > 0)
+							if (EX.Groups.Length > 0)
 							{
-								LicenseAgreement = EX.Groups[0].Nodes[0].Value;
-								this.wbM.DocumentText = LicenseAgreement;
-								ret = true;
+								if (EX.Groups[0].Nodes.Length > 0)
+								{
+									LicenseAgreement = EX.Groups[0].Nodes[0].Value;
+									this.wbM.DocumentText = LicenseAgreement;
+									ret = true;
+								}
 							}
 						}
-					}
-					else
-					{
-						ret = false;
+						else
+						{
+							ret = false;
+						}
 					}
 				}
-				// This is reached on every failure path: no service, failed login, a non-zero ID
-				// or an empty result.
+				catch
+				{
+					// A login or query that throws, e.g. when the network drops, also falls
+					// through to the built-in text.
+					ret = false;
+				}
+				// This is reached on every failure path: no service, failed login, an exception, a
+				// non-zero ID or an empty result.
 				if (!ret)
 				{
 					LicenseAgreement = "<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.0 Transitional//EN\" \"http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd\">" + 
@@ -289,77 +298,83 @@ namespace DRADEREX
 			string Domain = "";
 
 			// The About window stays visible while the blocking network calls run and is hidden
-			// again before returning on every path.
+			// again on every path, an exception from the probe or the login included.
 			FRMS.About.Show();
 			FRMS.About.Refresh();
+			try
+			{
 
-			// find the right webproxy settings
-			System.Net.CredentialCache creds = new System.Net.CredentialCache();
-			// The default system proxy is tried first with no credentials of its own.
-			System.Net.IWebProxy iwp = System.Net.WebRequest.DefaultWebProxy;
+				// find the right webproxy settings
+				System.Net.CredentialCache creds = new System.Net.CredentialCache();
+				// The default system proxy is tried first with no credentials of its own.
+				System.Net.IWebProxy iwp = System.Net.WebRequest.DefaultWebProxy;
 
-			if (FetchURL("http://www.selrefen.example/BMS/LMS/", iwp))
-			{
-				ret = true;
-				// These flags are set only when the default proxy works. The custom-credential
-				// route leaves them unchanged.
-				GALVARA.SYS.mSEX.ProxyUsed = false;
-				GALVARA.SYS.mSEX.ProxySaved = true;
-			}
-			else
-			{
-				Cursor.Current = Cursors.Default;
-				GALVARA.SYS.mLOG.WriteErrLog("Failed to connect to SelreFen License Server! Using Default Web Proxy Settings!");
-			}
-			if (!ret)
-			{
-				// test the custom proxy address supplied
-				User = GALVARA.ExtractSetting("U", GALVARA.SYS.mSEX.Proxy);
-				Password = GALVARA.ExtractSetting("P", GALVARA.SYS.mSEX.Proxy);
-				Domain = GALVARA.ExtractSetting("D", GALVARA.SYS.mSEX.Proxy);
-				// The credentials are set on the same proxy object that was just tried, and that
-				// object is also the one handed to the service below.
-				iwp.Credentials = new NetworkCredential(User, Password, Domain);
 				if (FetchURL("http://www.selrefen.example/BMS/LMS/", iwp))
 				{
 					ret = true;
+					// These flags are set only when the default proxy works. The custom-credential
+					// route leaves them unchanged.
+					GALVARA.SYS.mSEX.ProxyUsed = false;
+					GALVARA.SYS.mSEX.ProxySaved = true;
 				}
 				else
 				{
 					Cursor.Current = Cursors.Default;
-					GALVARA.SYS.mLOG.WriteErrLog("Failed to connect to SelreFen License Server! Using Custom Web Proxy Settings! ");
+					GALVARA.SYS.mLOG.WriteErrLog("Failed to connect to SelreFen License Server! Using Default Web Proxy Settings!");
+				}
+				if (!ret)
+				{
+					// test the custom proxy address supplied
+					User = GALVARA.ExtractSetting("U", GALVARA.SYS.mSEX.Proxy);
+					Password = GALVARA.ExtractSetting("P", GALVARA.SYS.mSEX.Proxy);
+					Domain = GALVARA.ExtractSetting("D", GALVARA.SYS.mSEX.Proxy);
+					// The credentials are set on the same proxy object that was just tried, and that
+					// object is also the one handed to the service below.
+					iwp.Credentials = new NetworkCredential(User, Password, Domain);
+					if (FetchURL("http://www.selrefen.example/BMS/LMS/", iwp))
+					{
+						ret = true;
+					}
+					else
+					{
+						Cursor.Current = Cursors.Default;
+						GALVARA.SYS.mLOG.WriteErrLog("Failed to connect to SelreFen License Server! Using Custom Web Proxy Settings! ");
+					}
+				}
+				if (ret)
+				{
+					// The service object is created only after a probe has succeeded, and it uses
+					// whichever proxy route worked.
+					this.srv = new DRADEREX.bmssrv.LMS();
+					srv.Proxy = iwp;
+					AAAL = GALVARA.SYS.mSEX.Application_Login;
+					AAAP = GALVARA.SYS.mSEX.Application_Pass;
+					// The login config string has the form "APPID=<id>;", for example "APPID=7;" for
+					// an application id of 7.
+					AAACFG = "APPID=" + GALVARA.SYS.Application_Id.ToString() + ";";
+					srv.CookieContainer = new System.Net.CookieContainer();			
+					DRADEREX.bmssrv.CResponse CRSP = srv.App_Login(	AAAL, 
+																AAAP,
+																AAACFG);
+					if (CRSP.Response_Code == 0 || CRSP.Response_Code == -141)
+					{
+						ServerOK = true;
+					}
+					else
+					{
+						// A rejected login discards the service so TestConnection later returns false
+						// and the built-in text is shown.
+						srv = null;
+						Cursor.Current = Cursors.Default;
+						GALVARA.SYS.mLOG.WriteErrLog("Error: SelreFen License Server: " + CRSP.Response_Code.ToString() + " " + CRSP.Response_Msg);
+						ret = false;
+					}		
 				}
 			}
-			if (ret)
+			finally
 			{
-				// The service object is created only after a probe has succeeded, and it uses
-				// whichever proxy route worked.
-				this.srv = new DRADEREX.bmssrv.LMS();
-				srv.Proxy = iwp;
-				AAAL = GALVARA.SYS.mSEX.Application_Login;
-				AAAP = GALVARA.SYS.mSEX.Application_Pass;
-				// The login config string has the form "APPID=<id>;", for example "APPID=7;" for
-				// an application id of 7.
-				AAACFG = "APPID=" + GALVARA.SYS.Application_Id.ToString() + ";";
-				srv.CookieContainer = new System.Net.CookieContainer();			
-				DRADEREX.bmssrv.CResponse CRSP = srv.App_Login(	AAAL, 
-															AAAP,
-															AAACFG);
-				if (CRSP.Response_Code == 0 || CRSP.Response_Code == -141)
-				{
-					ServerOK = true;
-				}
-				else
-				{
-					// A rejected login discards the service so TestConnection later returns false
-					// and the built-in text is shown.
-					srv = null;
-					Cursor.Current = Cursors.Default;
-					GALVARA.SYS.mLOG.WriteErrLog("Error: SelreFen License Server: " + CRSP.Response_Code.ToString() + " " + CRSP.Response_Msg);
-					ret = false;
-				}		
+				FRMS.About.Hide();
 			}
-			FRMS.About.Hide();
 			return ret;
 		}
 
