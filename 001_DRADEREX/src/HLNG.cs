@@ -242,7 +242,7 @@ namespace DRADEREX
             bool _ret = true;
             try
             {
-                GALVARA.SYS.mREG.SetValue(this.Short_Name + "_SRC", ((int)UT_Source.DBTable).ToString());
+                GALVARA.SYS.mREG.SetValue(this.Short_Name + "_SRC", ((int)this.Source).ToString());
                 GALVARA.SYS.mREG.SetValue(this.Short_Name + "_SQL001", ServiceSQL001);
                 GALVARA.SYS.mREG.SetValue(this.Short_Name + "_SQL002", ServiceSQL002);
 

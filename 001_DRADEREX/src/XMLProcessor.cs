@@ -34,6 +34,8 @@ namespace DRADEREX
 			catch(Exception e)
 			{
 				GALVARA.SYS.mLOG.WriteErrLog("ERROR: "+e.ToString() );
+				// Partial XML from a failed Serialize is dropped.
+				sb.Length = 0;
 			}
 			finally
 			{
@@ -41,7 +43,7 @@ namespace DRADEREX
 				// here are swallowed.
 				try{if (textWriter != null){textWriter.Flush();textWriter.Close();} serializer = null; }catch{}
 			}
-			// After a failed Serialize this may hold partial XML rather than an empty string.
+			// After a failed Serialize this is an empty string.
 			return sb.ToString();
 		}
 
@@ -65,8 +67,9 @@ namespace DRADEREX
 			{
 				try{ if(_textReader != null) _textReader.Close(); _textReader =null; _serializer = null;}catch{}
 			}
-			// On failure t stays null, so reference types come back as null.
-			return (OType)t;
+			// On failure t stays null, so reference types come back as null and value types as
+			// their default.
+			return (t == null) ? default(OType) : (OType)t;
 			
 		}
 
