@@ -86,10 +86,13 @@ namespace MSC10WIZ
         {
             object obj = null;
             XmlSerializer xmls = new XmlSerializer(typeof(OType));
-            TextReader tw = new StreamReader(file);
-            MemoryStream ms = new MemoryStream(DoSomeMagicDecription(tw));
-            obj = xmls.Deserialize(XmlReader.Create(ms, SafeSettings()));
-            tw.Close();
+            // The using block closes the file also when deserialization throws.
+            using (TextReader tw = new StreamReader(file))
+            {
+                MemoryStream ms = new MemoryStream(DoSomeMagicDecription(tw));
+                obj = xmls.Deserialize(XmlReader.Create(ms, SafeSettings()));
+                tw.Close();
+            }
             return (OType)obj;
         }
 
@@ -100,9 +103,11 @@ namespace MSC10WIZ
         {
             object obj = null;
             XmlSerializer xmls = new XmlSerializer(typeof(OType));
-            TextReader tw = new StreamReader(file);
-            obj = xmls.Deserialize(XmlReader.Create(tw, SafeSettings()));
-            tw.Close();
+            using (TextReader tw = new StreamReader(file))
+            {
+                obj = xmls.Deserialize(XmlReader.Create(tw, SafeSettings()));
+                tw.Close();
+            }
             return (OType)obj;
         }
 
