@@ -12,7 +12,7 @@ namespace MSC10WIZ
         /// 0 whatever the stream position was. Each char stays in 0..255, so a byte of 0x41 becomes
         /// 'N' (0x4E).
         /// </summary>
-        private static char[] DoSomeMagicEncription(MemoryStream ms)
+        private static char[] Scramble(MemoryStream ms)
         {
             char[] chars = new char[ms.Length];
             ms.Seek(0, SeekOrigin.Begin);
@@ -27,7 +27,7 @@ namespace MSC10WIZ
         /// Reverses the scrambling: XOR with 15 is its own inverse, so applying it again restores
         /// the original bytes. Any char above 255 in the file makes Convert.ToByte throw.
         /// </summary>
-        private static byte[] DoSomeMagicDecription(TextReader tr)
+        private static byte[] Unscramble(TextReader tr)
         {
             char[] chars = tr.ReadToEnd().ToCharArray();
             byte[] bytes = new byte[chars.Length];
@@ -72,7 +72,7 @@ namespace MSC10WIZ
             MemoryStream ms = new MemoryStream();
             xmls.Serialize(ms, obj);
             TextWriter tw = new StreamWriter(file);
-            tw.Write(DoSomeMagicEncription(ms));
+            tw.Write(Scramble(ms));
             tw.Flush();
             tw.Close();
 
@@ -84,16 +84,13 @@ namespace MSC10WIZ
         /// </summary>
         public static OType DeserializeEnc<OType>(string file)
         {
-            object obj = null;
             XmlSerializer xmls = new XmlSerializer(typeof(OType));
             // The using block closes the file also when deserialization throws.
-            using (TextReader tw = new StreamReader(file))
+            using (TextReader tr = new StreamReader(file))
             {
-                MemoryStream ms = new MemoryStream(DoSomeMagicDecription(tw));
-                obj = xmls.Deserialize(XmlReader.Create(ms, SafeSettings()));
-                tw.Close();
+                MemoryStream ms = new MemoryStream(Unscramble(tr));
+                return (OType)xmls.Deserialize(XmlReader.Create(ms, SafeSettings()));
             }
-            return (OType)obj;
         }
 
         /// <summary>
@@ -101,14 +98,11 @@ namespace MSC10WIZ
         /// </summary>
         public static OType Deserialize<OType>(string file)
         {
-            object obj = null;
             XmlSerializer xmls = new XmlSerializer(typeof(OType));
-            using (TextReader tw = new StreamReader(file))
+            using (TextReader tr = new StreamReader(file))
             {
-                obj = xmls.Deserialize(XmlReader.Create(tw, SafeSettings()));
-                tw.Close();
+                return (OType)xmls.Deserialize(XmlReader.Create(tr, SafeSettings()));
             }
-            return (OType)obj;
         }
 
 

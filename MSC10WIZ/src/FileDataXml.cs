@@ -16,11 +16,11 @@ namespace MSC10WIZ
             set { _data = value; }
         }
 
-        private DATANA _data_cfg = new DATANA();
+        private DATANA _cfg = new DATANA();
         public DATANA CFG
         {
-            get { return _data_cfg; }
-            set { _data_cfg = value; }
+            get { return _cfg; }
+            set { _cfg = value; }
         }
 
         public bool _LOAD_REZ_FILE = false;
@@ -87,11 +87,11 @@ namespace MSC10WIZ
             set { _data = value; }
         }
 
-        private string _FieldCFG = "";
+        private string _CFG = "";
         public string CFG
         {
-            get { return _FieldCFG; }
-            set { _FieldCFG = value; }
+            get { return _CFG; }
+            set { _CFG = value; }
         }
     }
 }
