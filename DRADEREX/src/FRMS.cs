@@ -7,14 +7,14 @@ namespace DRADEREX {
         /// Each form is created on first read and then reused. Assigning null makes the next read
         /// create a new one.
         /// </summary>
-        private static FRMAbout am1 = null;
-        public static FRMAbout About { get { if (am1 == null) { am1 = new FRMAbout(); }  return (am1); } set { am1 = value; } }
+        private static FRMAbout _about = null;
+        public static FRMAbout About { get { if (_about == null) { _about = new FRMAbout(); }  return (_about); } set { _about = value; } }
 
-        private static FRMLogin am2 = null;
-        public static FRMLogin Login { get { if (am2 == null) { am2 = new FRMLogin(); } return (am2); } set { am2 = value; } }
+        private static FRMLogin _login = null;
+        public static FRMLogin Login { get { if (_login == null) { _login = new FRMLogin(); } return (_login); } set { _login = value; } }
 
-        private static GCAAM50CFG am3 = null;
-        public static GCAAM50CFG Config { get { if (am3 == null) { am3 = new GCAAM50CFG(); } return (am3); } set { am3 = value; } }
+        private static GCAAM50CFG _config = null;
+        public static GCAAM50CFG Config { get { if (_config == null) { _config = new GCAAM50CFG(); } return (_config); } set { _config = value; } }
 
 
 

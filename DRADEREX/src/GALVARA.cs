@@ -17,7 +17,7 @@ namespace DRADEREX
         /// field directly and not through SYS, so before the first SYS access it can still be null
         /// there.
         /// </summary>
-        private static HSYS am = null;
+        private static HSYS _sys = null;
 
         /// <summary>
         /// SYS: This is the main system class which may have all necessary utilities. The OK function is
@@ -46,22 +46,22 @@ namespace DRADEREX
                 // The check and the creation are not locked. Two threads reaching this at once on
                 // the first access could each build an HSYS, and only the last one assigned is
                 // kept.
-                if (am == null)
+                if (_sys == null)
                 {
-                    am = new HSYS();
+                    _sys = new HSYS();
                 }
-                return am;
+                return _sys;
             }
             set
             {
                 // Replacing the instance drops every manager held by the old one. Assigning null
                 // makes the next read build a fresh HSYS.
-                am = value;
+                _sys = value;
             }
         }
         #endregion
         #region SER: Handle the HSER: the service class object.
-        private static HSER sr = null;
+        private static HSER _ser = null;
 
         /// <summary>
         /// SER: This is the main service class which can connect to other's SYS class.<br/>
@@ -89,15 +89,15 @@ namespace DRADEREX
             get
             {
                 // Same lazy pattern as SYS, also without locking.
-                if (sr == null)
+                if (_ser == null)
                 {
-                    sr = new HSER();
+                    _ser = new HSER();
                 }
-                return sr;
+                return _ser;
             }
             set
             {
-                sr = value;
+                _ser = value;
             }
         }
         #endregion
@@ -120,11 +120,11 @@ namespace DRADEREX
             set { _exitApplication = value; }
         }
 
-        private static Form frm = null;
+        private static Form _mainForm = null;
         public static Form MainForm
         {
-            get { return frm; }
-            set { frm = value; }
+            get { return _mainForm; }
+            set { _mainForm = value; }
         }
 
         /// <summary>
@@ -140,13 +140,13 @@ namespace DRADEREX
             char[] delimiters = { ';' };
             string[] settings_arr = value.Split(delimiters);
 
-            char[] equalsignclosed = { '=' };
+            char[] equalsign = { '=' };
             foreach (string setting in settings_arr)
             {
                 // A part whose value itself holds '=' splits into more than two pieces, so it is
                 // skipped. For example, "Q=a=b" gives 3 pieces and is never matched. Empty parts,
                 // such as the one after a trailing ';', are skipped the same way.
-                string[] name_value = setting.Split(equalsignclosed);
+                string[] name_value = setting.Split(equalsign);
                 if (name_value.Length == 2)
                 {
                     if (name_value[0].ToUpper() == name.ToUpper())
@@ -245,9 +245,9 @@ namespace DRADEREX
             }
             catch (Exception eEX)
             {
-                // This uses the am field directly. If SYS was never read, am is null here and the
+                // This uses the _sys field directly. If SYS was never read, _sys is null here and the
                 // logging call itself throws inside the catch.
-                am.mLOG.WriteErrLog("Request: <ShutdownApplication> Error:" + eEX.ToString());
+                _sys.mLOG.WriteErrLog("Request: <ShutdownApplication> Error:" + eEX.ToString());
             }
         }
         /// <summary>
@@ -266,7 +266,7 @@ namespace DRADEREX
             }
             catch (Exception eEX)
             {
-                am.mLOG.WriteErrLog("Request: <ShutdownApplicationOnError> Error:" + eEX.ToString());
+                _sys.mLOG.WriteErrLog("Request: <ShutdownApplicationOnError> Error:" + eEX.ToString());
             }
         }
 

@@ -56,7 +56,7 @@ namespace DRADEREX
         /// <summary>
         /// Nesting depth kept by WriteFunctionLog; each level indents an entry by two spaces.
         /// </summary>
-        private int Identity = 0;
+        private int Indent = 0;
         /// <summary>
         /// Lines that failed to write. They are retried after the next successful line and prefixed
         /// "B".
@@ -249,12 +249,12 @@ namespace DRADEREX
             else
             {
                 input = "-" + input;
-                Identity--;
-                if (Identity < 0) Identity = 0;
+                Indent--;
+                if (Indent < 0) Indent = 0;
             }
             // Level 90 entries need a LimitLevel of at least 90.
             if (FunctionLog == true) MainWriteLog(input, 90, ShowFunction, prefix, prefix_id);
-            if (StartStatus == true) Identity++;
+            if (StartStatus == true) Indent++;
         }
         public void WriteFunctionLog(string input, bool StartStatus)
         {
@@ -308,10 +308,10 @@ namespace DRADEREX
         /// </summary>
         private void MainWriteLog(string input, int Level, bool msgshow, string prefix, int prefix_id)
         {
-            string IdentityStr = "";
+            string IndentStr = "";
             string myLog = "";
             string sfile = NewFileName(FileName, prefix, prefix_id);
-            bool comp = false;
+            bool moved = false;
             if (Enabled == true && Level <= LimitLevel)
             {
 
@@ -324,14 +324,14 @@ namespace DRADEREX
                     // nested call in the catch below.
                     bool renamed = PreviouslyUsedLogFileName != dfile;
                     PreviouslyUsedLogFileName = dfile;
-                    FileInfo myProc = new FileInfo(sfile);
-                    if (myProc.Exists == true)
+                    FileInfo logFile = new FileInfo(sfile);
+                    if (logFile.Exists == true)
                     {
                         // Rotation renames the current file to the resolved purge name: once the
                         // size limit is reached, or when the name has changed.
                         if (PurgeAfter > 0 || renamed)
                         {
-                            if (myProc.Length >= PurgeAfter)
+                            if (logFile.Length >= PurgeAfter)
                             {
                                 try
                                 {
@@ -342,9 +342,9 @@ namespace DRADEREX
                                 }
                                 catch { }
                                 File.Move(sfile, NewFileName(PurgeFileName, prefix, prefix_id));
-                                comp = true;
+                                moved = true;
                             }
-                            if (comp == false && renamed)
+                            if (moved == false && renamed)
                             {
                                 try
                                 {
@@ -356,23 +356,23 @@ namespace DRADEREX
                         }
                     }
                 }
-                catch (Exception e1111)
+                catch (Exception exp)
                 {
                     // Purge is switched off before the notice is written, so the nested call skips
                     // the size-based move; the notice uses level 1.
                     PurgeAfter = 0;
-                    MainWriteLog("Error: Log File Auto-Purge Option has failed, so it auto disabled!" + e1111.ToString(), 1, false, prefix, prefix_id);
+                    MainWriteLog("Error: Log File Auto-Purge Option has failed, so it auto disabled!" + exp.ToString(), 1, false, prefix, prefix_id);
                 }
                 try
                 {
                     // The pop-up blocks until dismissed, before the line is written. A failure
                     // here also sends the entry to the retry queue.
                     if (msgshow == true) MessageBox.Show(input, GALVARA.SYS.mAPP.Application_Name + '-' + GALVARA.SYS.mAPP.Application_Instance_Name + "- Message", MessageBoxButtons.OK);
-                    IdentityStr = IdentityStr.PadRight(Identity * 2, ' ');
+                    IndentStr = IndentStr.PadRight(Indent * 2, ' ');
 
                     // Layout is "yyyy/MM/dd HH:mm:ss:fff", a space, the indentation, then the
                     // text. Milliseconds are zero-padded, so 7 becomes "007".
-                    myLog = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + ":" + DateTime.Now.Millisecond.ToString("000") + " " + IdentityStr + input;
+                    myLog = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + ":" + DateTime.Now.Millisecond.ToString("000") + " " + IndentStr + input;
 
                     // OpenOrCreate plus seeking to the end appends to an existing file and creates
                     // a missing one.
@@ -412,7 +412,7 @@ namespace DRADEREX
         /// </summary>
         public void WriteOtherLog(string input, int LLevel, int LLimitLevel, string LFileName)
         {
-            string IdentityStr = ",";
+            string Separator = ",";
             string myLog = "";
 
             if (LLevel <= LLimitLevel)
@@ -420,7 +420,7 @@ namespace DRADEREX
 
                 try
                 {
-                    FileInfo myProc = new FileInfo(LFileName);
+                    FileInfo logFile = new FileInfo(LFileName);
                 }
                 catch { }
                 try
@@ -429,7 +429,7 @@ namespace DRADEREX
                     using (StreamWriter sw = new StreamWriter(fstream))
                     {
                         sw.BaseStream.Seek(0, SeekOrigin.End);
-                        myLog = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + ":" + DateTime.Now.Millisecond.ToString("000") + IdentityStr + input;
+                        myLog = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + ":" + DateTime.Now.Millisecond.ToString("000") + Separator + input;
                         sw.WriteLine(myLog);
                         sw.Flush();
                         //*Close all file handlers and exit

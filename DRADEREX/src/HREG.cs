@@ -100,7 +100,7 @@ namespace DRADEREX
         }
         #endregion
 
-        #region ActiveMainTree(mk)
+        #region ActivateMainTree(mk)
         /// <summary>
         /// MainKey is replaced before descending, so a later PreInit also reads from this key.
         /// </summary>
@@ -443,7 +443,7 @@ namespace DRADEREX
         }
         #endregion      
         #region Save Schema
-        public virtual bool SaveSchema(Reg_Matrix frm, string fn)
+        public virtual bool SaveSchema(Reg_Matrix matrix, string fn)
         {
             bool retval = false;           
             try
@@ -459,7 +459,7 @@ namespace DRADEREX
                     XmlSerializer x = new XmlSerializer(typeof(Reg_Matrix));
                     using (TextWriter tw = new StreamWriter(fn))
                     {
-                        x.Serialize(tw, frm);
+                        x.Serialize(tw, matrix);
                         tw.Flush();
                         tw.Close();
                     }
@@ -477,7 +477,7 @@ namespace DRADEREX
         public virtual Reg_Matrix LoadSchema(string fn)
         {
             bool retval = false;
-            Reg_Matrix r_frm = null;
+            Reg_Matrix matrix = null;
             try
             {
                 // When Demo_Code contains "[S]", an empty matrix is returned in place of reading
@@ -485,7 +485,7 @@ namespace DRADEREX
                 if (GALVARA.SYS.Demo_Code.Contains("[S]"))
                 {
                     retval = true;
-                    r_frm = new Reg_Matrix();
+                    matrix = new Reg_Matrix();
                 }
                 else
                 {
@@ -494,10 +494,10 @@ namespace DRADEREX
                     // write over it.
                     using (TextReader tr = new StreamReader(fn))
                     {
-                        r_frm = (Reg_Matrix)x.Deserialize(tr);
+                        matrix = (Reg_Matrix)x.Deserialize(tr);
                         tr.Close();
                     }
-                    if (r_frm != null)
+                    if (matrix != null)
                     {
                         retval = true;
                     }
@@ -508,8 +508,8 @@ namespace DRADEREX
             }
             // A missing file, a failed parse or a null result all give null. LoadXML treats all of
             // these alike.
-            if (!retval) r_frm = null;
-            return r_frm;
+            if (!retval) matrix = null;
+            return matrix;
         }
         #endregion
         #region Create Master Path
@@ -576,17 +576,17 @@ namespace DRADEREX
                     XMLFolder = path;
                     // The file name is <Application_Name>-<Application_Instance_Name>.config, and
                     // Save uses the same name.
-                    Reg_Matrix actar = LoadSchema(path + "\\" + GALVARA.SYS.mAPP.Application_Name + "-" + GALVARA.SYS.mAPP.Application_Instance_Name + ".config");
+                    Reg_Matrix loaded = LoadSchema(path + "\\" + GALVARA.SYS.mAPP.Application_Name + "-" + GALVARA.SYS.mAPP.Application_Instance_Name + ".config");
                     // When loading gives null, a fresh empty matrix is saved. This means a file
                     // that fails to parse is overwritten with empty lists.
-                    if (actar == null)
+                    if (loaded == null)
                     {
                         MARRAY = new Reg_Matrix();
                         SaveSchema(MARRAY, path + "\\" + GALVARA.SYS.mAPP.Application_Name + "-" + GALVARA.SYS.mAPP.Application_Instance_Name + ".config");
                     }
                     else
                     {
-                        MARRAY = actar;
+                        MARRAY = loaded;
                     }
                     retval = true;
                 }

@@ -30,19 +30,19 @@ namespace DRADEREX
                 }
             }
         }
-        private string _prg_instantce_name = "";
+        private string _prg_instance_name = "";
         /// <summary>
         /// This property defines application instance name.
         /// </summary>
         public string Program_Instance_Name
         {
-            get { return _prg_instantce_name; }
+            get { return _prg_instance_name; }
             set
             {
-                _prg_instantce_name = value;
+                _prg_instance_name = value;
                 for (int i = 0; i < Managers.Length; i++)
                 {
-                    Managers[i].Application_Instance_Name = _prg_instantce_name;
+                    Managers[i].Application_Instance_Name = _prg_instance_name;
                 }
             }
         }
