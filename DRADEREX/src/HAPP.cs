@@ -55,7 +55,7 @@ namespace DRADEREX
             }
             catch (Exception exp)
             {
-                GALVARA.SYS.mLOG.WriteLog(exp.ToString(), 0);
+                GALVARA.SYS.mLOG.WriteLog(exp.ToString(), LOGTP.ERROR);
                 GALVARA.SYS.mLOG.WriteErrLog(exp.Message);
                 ret = false;
             }
@@ -74,7 +74,7 @@ namespace DRADEREX
             }
             catch (Exception exp)
             {
-                GALVARA.SYS.mLOG.WriteLog(exp.ToString(), 0);
+                GALVARA.SYS.mLOG.WriteLog(exp.ToString(), LOGTP.ERROR);
                 GALVARA.SYS.mLOG.WriteErrLog(exp.Message);
                 ret = false;
             }

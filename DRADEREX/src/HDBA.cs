@@ -208,7 +208,7 @@ namespace DRADEREX
             }
             catch (Exception exp)
             {
-                GALVARA.SYS.mLOG.WriteLog(exp.ToString(), 0);
+                GALVARA.SYS.mLOG.WriteLog(exp.ToString(), LOGTP.ERROR);
                 GALVARA.SYS.mLOG.WriteErrLog(exp.Message);
                 ret = false;
             }
@@ -236,7 +236,7 @@ namespace DRADEREX
             }
             catch (Exception exp)
             {
-                GALVARA.SYS.mLOG.WriteLog(exp.ToString(), 0);
+                GALVARA.SYS.mLOG.WriteLog(exp.ToString(), LOGTP.ERROR);
                 GALVARA.SYS.mLOG.WriteErrLog(exp.Message);
                 ret = false;
             }

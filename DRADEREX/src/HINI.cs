@@ -80,7 +80,7 @@ namespace DRADEREX
             }
             catch (Exception exp)
             {
-                GALVARA.SYS.mLOG.WriteLog(exp.ToString(), 0);
+                GALVARA.SYS.mLOG.WriteLog(exp.ToString(), LOGTP.ERROR);
                 GALVARA.SYS.mLOG.WriteErrLog(exp.Message);
                 ret = false;
             }
@@ -103,7 +103,7 @@ namespace DRADEREX
             }
             catch (Exception exp)
             {
-                GALVARA.SYS.mLOG.WriteLog(exp.ToString(), 0);
+                GALVARA.SYS.mLOG.WriteLog(exp.ToString(), LOGTP.ERROR);
                 GALVARA.SYS.mLOG.WriteErrLog(exp.Message);
                 ret = false;
             }

@@ -160,7 +160,7 @@ namespace DRADEREX
             MessageBox.Show(err_msg + "\nContact Software Provider.", "HSYS Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             if (mLOG != null) 
             {
-                if (mLOG.Enabled) mLOG.WriteLog(err_msg, 0);
+                if (mLOG.Enabled) mLOG.WriteLog(err_msg, LOGTP.ERROR);
             }
         }
 

@@ -214,7 +214,7 @@ namespace DRADEREX
             }
             catch (Exception e)
             {
-                GALVARA.SYS.mLOG.WriteLog(e.ToString(), 0);
+                GALVARA.SYS.mLOG.WriteLog(e.ToString(), LOGTP.ERROR);
                 GALVARA.SYS.mLOG.WriteErrLog(e.Message);
                 outok = false;
             }
@@ -244,7 +244,7 @@ namespace DRADEREX
             }
             catch (Exception e)
             {
-                GALVARA.SYS.mLOG.WriteLog(e.ToString(), 0);
+                GALVARA.SYS.mLOG.WriteLog(e.ToString(), LOGTP.ERROR);
                 GALVARA.SYS.mLOG.WriteErrLog(e.Message);
                 outok = false;
             }
