@@ -212,7 +212,6 @@ namespace DRADEREX
         /// </summary>
         public bool Set_DB_INI_Key(int _Terminal_Id, int _Application_Id, string Key_Name, string Key_Value_Default)
         {
-            string rVal = Key_Value_Default;
             bool ret = true;
             string SQLStr;
             try
@@ -224,7 +223,7 @@ namespace DRADEREX
                 SQLStr = SQLStr.Replace("{@KEY@}", SqlEscape(Key_Name));
                 SQLStr = SQLStr.Replace("{@VAL@}", SqlEscape(Key_Value_Default));
                 ret = GALVARA.SYS.mDBA.ExecuteSQLCommand(SQLStr, true);
-                GALVARA.SYS.mLOG.WriteCFGLog(Key_Name + " = " + rVal);
+                GALVARA.SYS.mLOG.WriteCFGLog(Key_Name + " = " + Key_Value_Default);
             }
             catch { ret = false; }
             return ret;

@@ -99,13 +99,11 @@ namespace DRADEREX
                 if (this.UseDateTimeInFileName == true)
                 {
                     rVal = rVal.Replace("{@D@}", DateTime.Now.ToString(this.FileNameDateTimeFormat));
-                    rVal = rVal.Replace("{@D@}", DateTime.Now.ToString(this.FileNameDateTimeFormat));
                 }
                 else
                 {
                     if (rVal.Contains("{@D@}") == true)
                     {
-                        rVal = rVal.Replace("{@D@}", DateTime.Now.ToString(this.FileNameDateTimeFormat));
                         rVal = rVal.Replace("{@D@}", DateTime.Now.ToString(this.FileNameDateTimeFormat));
                     }
                 }
@@ -390,8 +388,6 @@ namespace DRADEREX
                             msgs.RemoveAt(0);
                         }
                         sw.Flush();
-                        //*Close all file handlers and exit
-                        sw.Close();
                     }
 
                 }
@@ -420,11 +416,6 @@ namespace DRADEREX
 
                 try
                 {
-                    FileInfo logFile = new FileInfo(LFileName);
-                }
-                catch { }
-                try
-                {
                     FileStream fstream = new FileStream(LFileName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                     using (StreamWriter sw = new StreamWriter(fstream))
                     {
@@ -432,8 +423,6 @@ namespace DRADEREX
                         myLog = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + ":" + DateTime.Now.Millisecond.ToString("000") + Separator + input;
                         sw.WriteLine(myLog);
                         sw.Flush();
-                        //*Close all file handlers and exit
-                        sw.Close();
                     }
 
                 }
@@ -459,8 +448,6 @@ namespace DRADEREX
                     sw.BaseStream.Seek(0, SeekOrigin.End);
                     sw.WriteLine(input);
                     sw.Flush();
-                    //*Close all file handlers and exit
-                    sw.Close();
                 }
 
             }

@@ -461,7 +461,6 @@ namespace DRADEREX
                     {
                         x.Serialize(tw, matrix);
                         tw.Flush();
-                        tw.Close();
                     }
                     retval = true;
                 }
@@ -495,7 +494,6 @@ namespace DRADEREX
                     using (TextReader tr = new StreamReader(fn))
                     {
                         matrix = (Reg_Matrix)x.Deserialize(tr);
-                        tr.Close();
                     }
                     if (matrix != null)
                     {

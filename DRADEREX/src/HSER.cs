@@ -148,7 +148,7 @@ namespace DRADEREX
                     {
                     }
                     HOBJ _Temp_HOBJ = new HOBJ(_Temp_ID, _Temp_Name);
-                    int _iN = cmb.Items.Add(_Temp_HOBJ, _b);                    
+                    cmb.Items.Add(_Temp_HOBJ, _b);                    
                 }
                 if (_TEMP_TABLE != null) _TEMP_TABLE.Dispose();
                 _Result = true;
@@ -198,7 +198,6 @@ namespace DRADEREX
 
         public bool LoadDetailsPanelInfo(Panel pnl, Label lbl, int _id, string doc)
         {
-            string _Temp_Name = "";
             return true;
         }
 
